@@ -15,6 +15,18 @@ namespace CSharpCalc {
 public partial class CSCBrowser : Form {
 
         /// <summary>
+        /// The runtime's class names, as the drop-down offers them after its empty first entry.
+        /// The code editor highlights the same names.
+        /// </summary>
+        public static readonly string[] ClassNames = {
+            "CSCCartesianCoordinateSystem", "CSCColorMap", "CSCConsole", "CSCDataIO", "CSCDisplay",
+            "CSCRender2D", "CSCFunctionPlot", "CSCRealVector", "CSCRealMatrix", "CSCComplex",
+            "CSCComplexVector", "CSCComplexMatrix", "CSCRealFunction", "CSCRealVectorFunction",
+            "CSCComplexFunction", "CSCComplexVectorFunction", "CSC3DObject", "CSC3DObjectGroup",
+            "CSC3DScene", "CSC3DTexture", "CSC3DTextureStyle", "CSC3DFactory"
+        };
+
+        /// <summary>
         /// Names offered in the drop-down, in menu order. The empty first entry gives a neutral
         /// selection that OnClear returns to and that OnDisplayDoc ignores.
         /// </summary>
@@ -217,28 +229,7 @@ Release notes of revision beta 1:
         /// </summary>
         private void Initialize() {
             _classlist.Add("");
-            _classlist.Add("CSCCartesianCoordinateSystem");
-            _classlist.Add("CSCColorMap");
-            _classlist.Add("CSCConsole");
-            _classlist.Add("CSCDataIO");
-            _classlist.Add("CSCDisplay");
-            _classlist.Add("CSCRender2D");
-            _classlist.Add("CSCFunctionPlot");
-            _classlist.Add("CSCRealVector");
-            _classlist.Add("CSCRealMatrix");
-            _classlist.Add("CSCComplex");
-            _classlist.Add("CSCComplexVector");
-            _classlist.Add("CSCComplexMatrix");
-            _classlist.Add("CSCRealFunction");
-            _classlist.Add("CSCRealVectorFunction");
-            _classlist.Add("CSCComplexFunction");
-            _classlist.Add("CSCComplexVectorFunction");
-            _classlist.Add("CSC3DObject");
-            _classlist.Add("CSC3DObjectGroup");
-            _classlist.Add("CSC3DScene");
-            _classlist.Add("CSC3DTexture");
-            _classlist.Add("CSC3DTextureStyle");
-            _classlist.Add("CSC3DFactory");
+            _classlist.AddRange(ClassNames);
             foreach (string item in _classlist) {
                 ClassDocumentationList.Items.Add(item);
             }

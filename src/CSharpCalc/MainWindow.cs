@@ -20,7 +20,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using CSharpCalc.Properties;
 
 namespace CSharpCalc
 {
