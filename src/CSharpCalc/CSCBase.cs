@@ -229,7 +229,7 @@ namespace CSharpCalc
 
 		public CSCError(CompilerError error)
 		{
-			CSCLineMapEntry entry = CSCLineMap.GetEntry(error.Line);
+			CSCLineMapEntry entry = CSCLineMap.GetEntry(error.Line - 1);
 
 			if (entry != null)
 			{
@@ -255,7 +255,7 @@ namespace CSharpCalc
 				}
 				else
 				{
-					Line = entry.LineNumber - 1;
+					Line = entry.LineNumber;
 					Column = error.Column;
 					ErrorNo = error.ErrorNumber;
 					ErrorText = error.ErrorText;

@@ -121,6 +121,8 @@ namespace CSharpCalc
                 return;
 
             string[] lines = text.Split(new char[] { '\n' });
+            for (int i = 0; i < lines.Length; i++)
+                lines[i] = lines[i].TrimEnd(CSharpCodeEditorStyles.CR);
 
             if (lines.Length == 0)
                 return;
@@ -327,6 +329,13 @@ namespace CSharpCalc
             else
             {
                 if (CursorPos.Y <= 0) return;
+
+                while (Lines[CursorPos.Y - 1].Expandable)
+                {
+                    int folded = Lines[CursorPos.Y - 1].Lines.Count;
+                    Expand(CursorPos.Y - 1);
+                    CursorPos.Y += folded;
+                }
 
                 DecCursorX();
                 Lines[CursorPos.Y].Append(Lines[CursorPos.Y + 1]);
@@ -984,6 +993,8 @@ namespace CSharpCalc
                     }
                     else if (_state == CF2)
                     {
+                        if (c.C != CF2) _state = NCF;
+
                         if (c.C == CF1)
                         {
                             _open_dq_string = false;

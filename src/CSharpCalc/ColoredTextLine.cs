@@ -153,11 +153,11 @@ namespace CSharpCalc
 
     public void DelStrings(int start)
     {
+      Lines.Clear();
       if (start >= _line.Count)
         return;
 
       _line.RemoveRange(start, _line.Count - start);
-      Lines.Clear();
     }
 
     public void DelString(int start, int stop)

@@ -43,6 +43,7 @@ namespace CSharpCalc
 		public void Clear()
 		{
 			_journal.Clear();
+			_stackpointer = 0;
 			CSharpCodeEditorTextJournalEntry app = new CSharpCodeEditorTextJournalEntry();
 			app.Document = CSCDocument.New();
 			app.CursorPos = new TextPosition(0, 0);
