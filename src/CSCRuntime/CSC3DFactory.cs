@@ -1336,7 +1336,7 @@ namespace CSCRuntime
 		/// <returns>The new tripod object.</returns>
 		public static CSC3DObjectGroup CreateCoordinateTripod(double size)
 		{
-			return CreateCoordinateTripod(size, 0);
+			return CreateCoordinateTripod(size, 0.05);
 		}
 
 		/// <summary>

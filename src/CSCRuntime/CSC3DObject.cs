@@ -748,14 +748,13 @@ namespace CSCRuntime {
         /// <summary>
         /// Sets the specular material from a given color.
         /// </summary>
-        /// <param name="color">Color value of material properties</param>
+        /// <param name="color">System.Drawing.Color value of material properties</param>
         /// <param name="power">Power value for specular reflection</param>
-        public void SetSpecular(Color color, double power) {
+        public void SetSpecular(System.Drawing.Color color, double power) {
             if (_locked) {
                 return;
             }
-            _specular = new SpecularMaterial(new SolidColorBrush(color), power);
-            UpdateMaterial();
+            SetSpecular(color.R, color.G, color.B, color.A, power);
         }
         /// <summary>
         /// Sets the specular material from a given color.
@@ -790,13 +789,12 @@ namespace CSCRuntime {
         /// <summary>
         /// Sets the emissive material from a given color.
         /// </summary>
-        /// <param name="color">Color value of material properties</param>
-        public void SetEmissive(Color color) {
+        /// <param name="color">System.Drawing.Color value of material properties</param>
+        public void SetEmissive(System.Drawing.Color color) {
             if (_locked) {
                 return;
             }
-            _emissive = new EmissiveMaterial(new SolidColorBrush(color));
-            UpdateMaterial();
+            SetEmissive(color.R, color.G, color.B, color.A);
         }
         /// <summary>
         /// Sets the emissive material from a given color.

@@ -175,7 +175,7 @@ namespace CSCRuntime
         {
             foreach (CSC3DObject o in this._objects) o.SetDiffuse(r, g, b, a);
         }
-        public void SetSpecular(System.Windows.Media.Color color, double power)
+        public void SetSpecular(Color color, double power)
         {
             foreach (CSC3DObject o in this._objects) o.SetSpecular(color, power);
         }
@@ -187,7 +187,7 @@ namespace CSCRuntime
         {
             foreach (CSC3DObject o in this._objects) o.SetSpecular(r, g, b, a, power);
         }
-        public void SetEmissive(System.Windows.Media.Color color)
+        public void SetEmissive(Color color)
         {
             foreach (CSC3DObject o in this._objects) o.SetEmissive(color);
         }

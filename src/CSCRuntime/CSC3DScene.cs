@@ -207,9 +207,9 @@ namespace CSCRuntime
             _ambientcolor = Color.FromArgb(255, r, g, b);
         }
 
-        public static void SetAmbientLightColor(Color color)
+        public static void SetAmbientLightColor(System.Drawing.Color color)
         {
-            _ambientcolor = color;
+            _ambientcolor = Color.FromArgb(color.A, color.R, color.G, color.B);
         }
 
         public static void SetDirectionalLightColor(byte r, byte g, byte b)
@@ -217,9 +217,9 @@ namespace CSCRuntime
             _lightcolor = Color.FromArgb(255, r, g, b);
         }
 
-        public static void SetDirectionalLightColor(Color color)
+        public static void SetDirectionalLightColor(System.Drawing.Color color)
         {
-            _lightcolor = color;
+            _lightcolor = Color.FromArgb(color.A, color.R, color.G, color.B);
         }
 
         public static void SetLightDirection(double x, double y, double z)

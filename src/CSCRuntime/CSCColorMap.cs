@@ -331,7 +331,7 @@ namespace CSCRuntime
 			for(int i=0; i<128; i++)
 				cm[i] = _current_map[2*i];
 			for(int i=128; i<256; i++)
-				cm[i] = _current_map[255 - 2*(i-128)];
+				cm[i] = _current_map[254 - 2*(i-128)];
 			_current_map = cm;
 		}
 

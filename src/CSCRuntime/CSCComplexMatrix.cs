@@ -254,7 +254,7 @@ namespace CSCRuntime
 
         public static CSCComplexMatrix operator *(CSCComplexMatrix M1, CSCComplexMatrix M2)
         {
-            if (M1.Width != M2.Height || M1.Height != M2.Width) return null;
+            if (M1.Width != M2.Height) return null;
             int w2 = M2.Width;
             int h1 = M1.Height;
             int m = M1.Width;

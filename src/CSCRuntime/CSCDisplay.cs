@@ -393,7 +393,7 @@ namespace CSCRuntime
         /// </summary>
         public static double YFromPixel(int ypixel)
             {
-            return (YMin + (double)ypixel / (double)PixelHeight * PhysicalHeight);
+            return (YMax - (double)ypixel / (double)PixelHeight * PhysicalHeight);
             }
         #endregion
 

@@ -145,7 +145,7 @@ namespace CSCRuntime
       if(!CSCDisplay.IsLocked) {
         return;
       }
-      Rectangle r = CSCDisplay.ToRectangle(x - radius / 2, y - radius / 2, x + radius / 2, y + radius / 2);
+      Rectangle r = CSCDisplay.ToRectangle(x - radius, y - radius, x + radius, y + radius);
       CSCDisplay.GC.DrawEllipse(ActivePen, r);
     }
 
@@ -154,7 +154,7 @@ namespace CSCRuntime
       if(!CSCDisplay.IsLocked) {
         return;
       }
-      Rectangle r = CSCDisplay.ToRectangle(x - radius / 2, y - radius / 2, x + radius / 2, y + radius / 2);
+      Rectangle r = CSCDisplay.ToRectangle(x - radius, y - radius, x + radius, y + radius);
       CSCDisplay.GC.FillEllipse(ActiveBrush, r);
     }
 

@@ -97,11 +97,11 @@ namespace CSCRuntime
             string[] tokens = line.Split(new char[] { '=', ':' }, StringSplitOptions.RemoveEmptyEntries);
             if (tokens.Length != 2)
                 return false;
-            if (tokens[0].ToUpper() == "GROUP")
+            if (tokens[0].Trim().ToUpper() == "GROUP")
             {
                 SelectGroup(tokens[1].ToUpper());
             }
-            else if (tokens[0].ToUpper() == "RECORD")
+            else if (tokens[0].Trim().ToUpper() == "RECORD")
             {
                 SelectRecord(tokens[1].ToUpper());
             }
@@ -423,7 +423,7 @@ namespace CSCRuntime
         {
             XMin = f.XMin;
             XMax = f.XMax;
-            for (int i = 0; i <= f.MaxIndex; i++)
+            for (int i = 0; i < f.Samples.Count; i++)
             {
                 this._samples.Add(new CSCComplex(f.Samples[i]));
             }

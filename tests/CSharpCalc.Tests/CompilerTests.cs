@@ -31,5 +31,21 @@ namespace CSharpCalc.Tests
             error = FirstError("\r\nint a = 1;\r\nint b = undefinedVar;\r\nint c = 2;\r\n");
             Assert.Equal(2, error.Line);
         }
+    
+        [Fact]
+        public void ScriptsPassDrawingColorsTo3DObjects()
+        {
+            Assert.True(CSCCalculatorStub.SetCode(
+                "CSC3DObject o = CSC3DFactory.CreateCube();\r\n" +
+                "o.SetSpecular(Color.White, 40);\r\n" +
+                "o.SetEmissive(Color.Red);\r\n" +
+                "CSC3DObjectGroup g = CSC3DFactory.CreateCoordinateTripod(1);\r\n" +
+                "g.SetSpecular(Color.White, 40);\r\n" +
+                "g.SetEmissive(Color.Blue);\r\n" +
+                "CSC3DScene.SetAmbientLightColor(Color.Gray);\r\n" +
+                "CSC3DScene.SetDirectionalLightColor(Color.White);\r\n"));
+            Assert.True(CSCCalculatorStub.Compile());
+            Assert.False(CSCCalculatorStub.Results.Errors.HasErrors);
+        }
     }
 }
