@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using CSharpCalc;
 using Xunit;
 
@@ -21,6 +22,84 @@ namespace CSharpCalc.Tests
             editor.CodeRepository.ToggleCollapseState(1);
             Assert.Equal(2, editor.CodeRepository.Lines[1].Lines.Count);
             return editor;
+        }
+
+        private static void Type(Control display, string text)
+        {
+            foreach (char c in text)
+                Gui.Call(display, "OnKeyPress", display, new KeyPressEventArgs(c));
+        }
+
+        private static void Key(Control display, Keys key, int times = 1)
+        {
+            for (int i = 0; i < times; i++)
+                Gui.Call(display, "OnKeyDown", display, new KeyEventArgs(key));
+        }
+
+        private static MouseEventArgs At(int column, int line)
+        {
+            return new MouseEventArgs(MouseButtons.Left, 1, column * CSharpCodeEditorStyles.CharWidth,
+                line * CSharpCodeEditorStyles.LineHeight + 1, 0);
+        }
+
+        [Fact]
+        public void TypingEditsSelectsColoursAndNumbersLines()
+        {
+            Form form = new Form();
+            CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
+            editor.Dock = DockStyle.Fill;
+            form.Controls.Add(editor);
+            form.Show();
+            Control display = Gui.Field<Control>(editor, "TextDisplay");
+
+            Type(display, "int xx = 1; // c");
+            Key(display, Keys.Home);
+            Key(display, Keys.Right, 5);
+            Key(display, Keys.Delete);
+            Key(display, Keys.End);
+            Key(display, Keys.Return);
+            Type(display, "string s = \"a\";;");
+            Key(display, Keys.Back);
+            Assert.Equal("int x = 1; // c\r\nstring s = \"a\";", Text(editor));
+
+            display.Refresh();
+            var lines = editor.CodeRepository.Lines;
+            Assert.Equal(1, lines[1].LineNumber);
+            Assert.Equal(TextType.Reserved, lines[0][0].TextContext);
+            Assert.Equal(TextType.Default, lines[0][4].TextContext);
+            Assert.Equal(TextType.Comment, lines[0][14].TextContext);
+            Assert.Equal(TextType.Reserved, lines[1][0].TextContext);
+            Assert.Equal(TextType.String, lines[1][12].TextContext);
+
+            Gui.Call(display, "OnMouseDown", display, At(4, 0));
+            Gui.Call(display, "OnMouseMove", display, At(9, 0));
+            Assert.Equal("x = 1", editor.GetSelectedText());
+            Type(display, "y");
+            Assert.Equal("int y; // c\r\nstring s = \"a\";", Text(editor));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void GutterClicksAndCollapseAllFoldBlocksButKeepTheCode()
+        {
+            string code = "class A {\r\n void f() {\r\n  x;\r\n }\r\n}";
+            Gui.Editor.SetText(code);
+            Settings.Unsaved = false;
+            Control gutter = Gui.Field<Control>(Gui.Editor, "LineNumberDisplay");
+            CSharpCodeEditorTextRepository repository = Gui.Editor.CodeRepository;
+
+            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 1));
+            Assert.True(repository.Lines[1].Expandable);
+            Assert.Equal("class A {", Gui.Editor.GetText(false).Trim());
+            Assert.Equal(code, Text(Gui.Editor));
+            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 1));
+            Assert.Equal(code, Gui.Editor.GetText(false).Trim());
+
+            Gui.Click("CollapseAllMenuItem");
+            Assert.False(repository.Lines[1].Expandable);
+            Assert.True(repository.Lines[2].Expandable);
+            Assert.Equal("class A {\r\n void f() {\r\n}", Gui.Editor.GetText(false).Trim());
+            Assert.Equal(code, Text(Gui.Editor));
         }
 
         [Fact]

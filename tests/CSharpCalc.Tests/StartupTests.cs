@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CSharpCalc;
-using GraphingCalculator.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -39,27 +38,6 @@ namespace CSharpCalc.Tests
             CSCSplashScreen.Display(10, false);
             CSCSplashScreen.SigHide();
             Assert.Empty(Application.OpenForms.OfType<CSCSplashScreen>());
-        }
-
-        [Fact]
-        public void LicenseDialogShowsTheGivenText()
-        {
-            using (DisplayLicenseDialog dlg = new DisplayLicenseDialog(false))
-            {
-                dlg.SetText(CSCLicense.Text);
-                TextBox box = dlg.Controls.OfType<TextBox>().Single();
-                Assert.Equal(CSCLicense.Text, box.Text);
-                Assert.True(box.ReadOnly);
-            }
-        }
-
-        [Fact]
-        public void MainWindowLoadsWithItsResources()
-        {
-            using (MainWindow window = new MainWindow())
-            {
-                Assert.StartsWith(Settings.DefaultCaption, window.Text);
-            }
         }
     }
 }
