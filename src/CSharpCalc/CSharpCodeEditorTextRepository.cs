@@ -757,7 +757,7 @@ namespace CSharpCalc
                 ++FirstLine;
         }
 
-        private void UpdateTextWidth()
+        public void UpdateTextWidth()
         {
             TextWidth = 0;
 
