@@ -29,7 +29,7 @@ namespace CSCRuntime
         public CSC3DObjectGroup Clone()
         {
             CSC3DObjectGroup go = new CSC3DObjectGroup();
-            foreach (CSC3DObject o in this._objects) go.Add(o);
+            foreach (CSC3DObject o in this._objects) go.Add(o.Clone());
             go.Name = this._name;
             go.SetAttitude(_px, _py, _pz, _vx, _vy, _vz, _ux, _uy, _uz);
             return go;

@@ -77,10 +77,10 @@ namespace CSharpCalc
         }
         private static string[] InlineCode(string inlinestatement)
         {
-            string fullpath = inlinestatement.Substring(9).TrimEnd(';');
-            InlinePath = Path.Combine(CSCWorkspaceManager.InlineFolder, fullpath);
             try
             {
+                string fullpath = inlinestatement.Substring(9).TrimEnd(';');
+                InlinePath = Path.Combine(CSCWorkspaceManager.InlineFolder, fullpath);
                 if (!IsInsideFolder(InlinePath, CSCWorkspaceManager.InlineFolder)) return null;
                 if (!File.Exists(InlinePath)) return null;
                 string[] lines = File.ReadAllLines(InlinePath);

@@ -100,6 +100,7 @@ namespace CSharpCalc
             }
 
             Clear();
+            Lines.Clear();
 
             foreach (string line in lines)
                 Lines.Add(new ColoredTextLine(line.TrimEnd(CSharpCodeEditorStyles.CR)));
@@ -112,7 +113,11 @@ namespace CSharpCalc
 
             UpdateTextWidth();
 
-            PushLinesOnTheJournalStack();
+            // The loaded text is where the undo history starts
+            Journal.Current.Document = CSCDocument.Copy(Lines);
+
+            if (TextUpdateDelegate != null)
+                TextUpdateDelegate();
         }
 
         public void InsertText(string text)
@@ -422,8 +427,12 @@ namespace CSharpCalc
 
                 CursorPos.X = e.CursorPos.X;
                 CursorPos.Y = e.CursorPos.Y;
+                EndHighlight();
 
                 Lines = CSCDocument.Copy(e.Document);
+
+                if (TextUpdateDelegate != null)
+                    TextUpdateDelegate();
 
                 return true;
             }
@@ -442,8 +451,12 @@ namespace CSharpCalc
 
                 CursorPos.X = e.CursorPos.X;
                 CursorPos.Y = e.CursorPos.Y;
+                EndHighlight();
 
                 Lines = CSCDocument.Copy(e.Document);
+
+                if (TextUpdateDelegate != null)
+                    TextUpdateDelegate();
 
                 return true;
             }
@@ -1098,6 +1111,13 @@ namespace CSharpCalc
                 Lines.Remove(l);
                 parent.Lines.Add(l);
             }
+
+            // The caret stays on its line, or goes to the fold line that now holds it
+            if (CursorPos.Y >= c)
+                CursorPos.Y -= _remove.Count;
+            else if (CursorPos.Y > line)
+                MoveCursorTo(0, line);
+            HighlightPos = null;
         }
 
         private void Expand(int line)

@@ -256,12 +256,10 @@ namespace CSharpCalc
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                // From here on, CurrentPath names the exported file, so a later plain Save writes
-                // the editor text to that same path.
-                Settings.CurrentPath = dlg.FileName;
-
+                // CurrentPath still names the script, so a later plain Save writes the editor
+                // text there, not over the export.
                 //Save to file
-                SaveClassCodeToFile();
+                SaveClassCodeToFile(dlg.FileName);
             }
         }
 
@@ -646,10 +644,8 @@ namespace CSharpCalc
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 // The file's text is inserted into the current code rather than replacing it.
+                // The text update raised by the insertion marks the code unsaved.
                 CodeTextBox.InsertText(File.ReadAllText(dlg.FileName));
-                // The unsaved flag is cleared after the insertion, so the inserted text alone does
-                // not trigger the discard or exit prompts.
-                SetCaption(false);
             }
         }
 
@@ -966,7 +962,8 @@ namespace CSharpCalc
         /// <summary>
         /// Save code to a file in a class based format
         /// </summary>
-        private void SaveClassCodeToFile()
+        /// <param name="path"></param>
+        private void SaveClassCodeToFile(string path)
         {
             // The segmenter gets the editor text first, and GetClassCode then builds the export
             // from it. Unlike SaveCodeToFile, this neither trims the text nor touches the unsaved
@@ -977,7 +974,7 @@ namespace CSharpCalc
                 CSCCodeSegmentation.SetCode(CodeTextBox.GetText(true));
 
                 //Write the source to the specified file
-                File.WriteAllText(Settings.CurrentPath, CSCCodeSegmentation.GetClassCode());
+                File.WriteAllText(path, CSCCodeSegmentation.GetClassCode());
             }
             catch (Exception)
             {

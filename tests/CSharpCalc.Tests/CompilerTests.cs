@@ -21,22 +21,22 @@ namespace CSharpCalc.Tests
         [Fact]
         public void ErrorsReportTheLineOfTheFaultyCode()
         {
-            CSCError error = FirstError("\r\n<maincode>\r\nint y = undefinedVar;\r\n<maincode>\r\nint z=1;\r\n");
-            Assert.Equal(2, error.Line);
+            CSCError error = FirstError("<maincode>\r\nint y = undefinedVar;\r\n<maincode>\r\nint z=1;\r\n");
+            Assert.Equal(1, error.Line);
             Assert.Equal("CS0103", error.ErrorNo);
 
-            error = FirstError("\r\n<classcode>\r\nclass A { int F() { return undefinedVar; } }\r\n<maincode>\r\nint z=1;\r\n");
-            Assert.Equal(2, error.Line);
+            error = FirstError("<classcode>\r\nclass A { int F() { return undefinedVar; } }\r\n<maincode>\r\nint z=1;\r\n");
+            Assert.Equal(1, error.Line);
             Assert.Contains("undefinedVar", error.ErrorText);
 
-            error = FirstError("\r\nint a = 1;\r\nint b = undefinedVar;\r\nint c = 2;\r\n");
-            Assert.Equal(2, error.Line);
+            error = FirstError("int a = 1;\r\nint b = undefinedVar;\r\nint c = 2;\r\n");
+            Assert.Equal(1, error.Line);
 
             //An error inside an inline file names the file instead of a line
             Directory.CreateDirectory(CSCWorkspaceManager.InlineFolder);
             string inline = Path.Combine(CSCWorkspaceManager.InlineFolder, "faulty.cs");
             File.WriteAllText(inline, "public class Faulty { int f = undefinedVar; }");
-            error = FirstError("\r\n//inline faulty.cs\r\nint z=1;\r\n");
+            error = FirstError("//inline faulty.cs\r\nint z=1;\r\n");
             Assert.Equal("", error.LineStr);
             Assert.Equal(Settings.InlineCompilationError + inline, error.ErrorText);
         }
@@ -47,7 +47,7 @@ namespace CSharpCalc.Tests
             Directory.CreateDirectory(CSCWorkspaceManager.InlineFolder);
             File.WriteAllText(Path.Combine(CSCWorkspaceManager.InlineFolder, "twice.cs"),
                 "public static class Twice { public static int Of(int x) { return 2 * x; } }");
-            string output = Gui.RunScript("\r\n//inline twice.cs\r\n<classcode>\r\n" +
+            string output = Gui.RunScript("//inline twice.cs\r\n<classcode>\r\n" +
                 "public class Adder { public static int Add(int a, int b) { return a + b; } }\r\n" +
                 "<maincode>\r\nCSCConsole.Recordln(\"sum=\" + Adder.Add(Twice.Of(2), 1));\r\n");
             Assert.Contains("sum=5", output);

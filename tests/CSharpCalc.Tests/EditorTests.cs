@@ -13,14 +13,14 @@ namespace CSharpCalc.Tests
         }
 
         /// <summary>
-        /// The folded editor text: line 1 "void f() {" holds " x;" and "}", line 2 is "y".
+        /// The folded editor text: line 0 "void f() {" holds " x;" and "}", line 1 is "y".
         /// </summary>
         private static CSharpCodeEditorControl FoldedEditor()
         {
             CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
             editor.SetText("void f() {\n x;\n}\ny");
-            editor.CodeRepository.ToggleCollapseState(1);
-            Assert.Equal(2, editor.CodeRepository.Lines[1].Lines.Count);
+            editor.CodeRepository.ToggleCollapseState(0);
+            Assert.Equal(2, editor.CodeRepository.Lines[0].Lines.Count);
             return editor;
         }
 
@@ -88,18 +88,67 @@ namespace CSharpCalc.Tests
             Control gutter = Gui.Field<Control>(Gui.Editor, "LineNumberDisplay");
             CSharpCodeEditorTextRepository repository = Gui.Editor.CodeRepository;
 
-            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 1));
-            Assert.True(repository.Lines[1].Expandable);
+            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 0));
+            Assert.True(repository.Lines[0].Expandable);
             Assert.Equal("class A {", Gui.Editor.GetText(false).Trim());
             Assert.Equal(code, Text(Gui.Editor));
-            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 1));
+            Gui.Call(gutter, "OnMouseClick", gutter, At(0, 0));
             Assert.Equal(code, Gui.Editor.GetText(false).Trim());
 
             Gui.Click("CollapseAllMenuItem");
-            Assert.False(repository.Lines[1].Expandable);
-            Assert.True(repository.Lines[2].Expandable);
+            Assert.False(repository.Lines[0].Expandable);
+            Assert.True(repository.Lines[1].Expandable);
             Assert.Equal("class A {\r\n void f() {\r\n}", Gui.Editor.GetText(false).Trim());
             Assert.Equal(code, Text(Gui.Editor));
+        }
+
+        [Fact]
+        public void CollapseAllLeavesTheCaretOnAShownLine()
+        {
+            CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
+            Control display = Gui.Field<Control>(editor, "TextDisplay");
+            string code = "class A {\n void f() {\n  x;\n }\n}\ny";
+
+            //After the block the caret moves up with its line, and the selection goes
+            editor.SetText(code);
+            editor.CodeRepository.MoveCursorTo(0, 5);
+            editor.CodeRepository.BeginHighlight();
+            editor.CodeRepository.MoveCursorTo(1, 5);
+            editor.CollapseAll(1);
+            Type(display, "z");
+            Assert.Equal("class A {\r\n void f() {\r\n  x;\r\n }\r\n}\r\nyz", Text(editor));
+
+            //Inside the block it goes to the fold line
+            editor.SetText(code);
+            editor.CodeRepository.MoveCursorTo(2, 2);
+            editor.CollapseAll(1);
+            Type(display, "z");
+            Assert.Equal("class A {\r\nz void f() {\r\n  x;\r\n }\r\n}\r\ny", Text(editor));
+        }
+
+        [Fact]
+        public void SetTextHoldsJustTheTextAndStartsTheHistory()
+        {
+            CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
+            editor.SetText("a\nb");
+            Assert.Equal("a", editor.CodeRepository.Lines[0].GetString());
+            Assert.Equal(2, editor.CodeRepository.Lines[2].LineNumber);
+            editor.UndoStep();
+            Assert.Equal("a\r\nb", Text(editor));
+        }
+
+        [Fact]
+        public void UndoLeavesNoSelectionBehind()
+        {
+            CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
+            editor.SetText("abc");
+            editor.CodeRepository.MoveCursorTo(3, 0);
+            editor.InsertText("\r\nde");
+            editor.CodeRepository.BeginHighlight();
+            editor.CodeRepository.MoveCursorTo(0, 0);
+            editor.UndoStep();
+            editor.Delete();
+            Assert.Equal("bc", Text(editor));
         }
 
         [Fact]
@@ -114,7 +163,7 @@ namespace CSharpCalc.Tests
 
             editor.SetText("new");
             editor.CodeRepository.InsertChar('!');
-            Assert.Equal("!\r\nnew", Text(editor));
+            Assert.Equal("!new", Text(editor));
         }
 
         [Fact]
@@ -124,11 +173,11 @@ namespace CSharpCalc.Tests
             editor.SetText("x = a * b; // note\ns = 2 * 3; t = \"str\";\n/* c */ int a; // d\n/** e **/ int b;");
             var lines = editor.CodeRepository.Lines;
 
-            Assert.Equal(TextType.Comment, lines[1][12].TextContext);
-            Assert.Equal(TextType.String, lines[2][18].TextContext);
-            Assert.Equal(TextType.Comment, lines[3][16].TextContext);
-            Assert.Equal(TextType.Default, lines[3][8].TextContext);
-            Assert.Equal(TextType.Default, lines[4][10].TextContext);
+            Assert.Equal(TextType.Comment, lines[0][12].TextContext);
+            Assert.Equal(TextType.String, lines[1][18].TextContext);
+            Assert.Equal(TextType.Comment, lines[2][16].TextContext);
+            Assert.Equal(TextType.Default, lines[2][8].TextContext);
+            Assert.Equal(TextType.Default, lines[3][10].TextContext);
         }
 
         [Fact]
@@ -136,7 +185,7 @@ namespace CSharpCalc.Tests
         {
             CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
             editor.SetText("abc");
-            editor.CodeRepository.MoveCursorTo(1, 1);
+            editor.CodeRepository.MoveCursorTo(1, 0);
             editor.InsertText("bc\r\nde");
             Assert.Equal("abc\r\ndebc", Text(editor));
         }
@@ -146,15 +195,15 @@ namespace CSharpCalc.Tests
         {
             //A selection from the end of the folded line to the start of the next one
             CSharpCodeEditorControl editor = FoldedEditor();
-            editor.CodeRepository.MoveCursorTo(10, 1);
+            editor.CodeRepository.MoveCursorTo(10, 0);
             editor.CodeRepository.BeginHighlight();
-            editor.CodeRepository.MoveCursorTo(0, 2);
+            editor.CodeRepository.MoveCursorTo(0, 1);
             editor.DelSelectedText();
             Assert.Equal("void f() {y", Text(editor));
 
             //Backspace at the start of the line after the folded one
             editor = FoldedEditor();
-            editor.CodeRepository.MoveCursorTo(0, 2);
+            editor.CodeRepository.MoveCursorTo(0, 1);
             editor.CodeRepository.Backspace();
             Assert.Equal("void f() {\r\n x;\r\n}y", Text(editor));
         }

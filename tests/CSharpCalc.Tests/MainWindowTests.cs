@@ -81,6 +81,7 @@ namespace CSharpCalc.Tests
             SetSavedText("");
 
             Gui.Click("OpenMenuItem", Gui.FileDialog(path));
+            Gui.Click("UndoMenuItem");
             Assert.Equal("int o = 1;\r\nint p = 2;", Text);
             Assert.Equal(path, Settings.CurrentPath);
             Assert.Equal(Settings.MainCaption() + " - opened.csc", Gui.Caption);
@@ -96,7 +97,7 @@ namespace CSharpCalc.Tests
             Assert.Equal("int s = 1;", File.ReadAllText(path));
             Assert.Equal(Settings.MainCaption() + " - saved.csc", Gui.Caption);
 
-            Gui.Editor.InsertText("// t");
+            Gui.Editor.InsertText("// t\r\n");
             Assert.EndsWith("saved.csc*", Gui.Caption);
             Gui.Click("SaveMenuItem");
             Assert.Equal("// t\r\nint s = 1;", File.ReadAllText(path));
@@ -108,9 +109,11 @@ namespace CSharpCalc.Tests
         {
             string path = NewFile(CSCWorkspaceManager.InlineFolder, "exported.csc");
             SetSavedText("<classcode>\nclass K { }\n<maincode>\nint m = 1;");
+            Settings.CurrentPath = "script.csc";
 
             Gui.Click("ExportClassesMenuItem", Gui.FileDialog(path));
             Assert.Equal("class K { }\r\n", File.ReadAllText(path));
+            Assert.Equal("script.csc", Settings.CurrentPath);
         }
 
         [Fact]
@@ -130,10 +133,12 @@ namespace CSharpCalc.Tests
         {
             SetSavedText("abc");
             Gui.Editor.InsertText("x");
+            Settings.Unsaved = false;
             Gui.Click("UndoMenuItem");
             Assert.Equal("abc", Text);
+            Assert.True(Settings.Unsaved);
             Gui.Click("RedoMenuItem");
-            Assert.Equal("x\r\nabc", Text);
+            Assert.Equal("xabc", Text);
         }
 
         [Fact]
@@ -141,15 +146,15 @@ namespace CSharpCalc.Tests
         {
             SetSavedText("hello world");
             CSharpCodeEditorTextRepository code = Gui.Editor.CodeRepository;
-            code.MoveCursorTo(0, 1);
+            code.MoveCursorTo(0, 0);
             code.BeginHighlight();
-            code.MoveCursorTo(5, 1);
+            code.MoveCursorTo(5, 0);
 
             Gui.Click("CopyMenuItem");
             Assert.Equal("hello", Clipboard.GetText());
             Gui.Click("CutMenuItem");
             Assert.Equal(" world", Text);
-            code.MoveCursorTo(6, 1);
+            code.MoveCursorTo(6, 0);
             Gui.Click("PasteMenuItem");
             Assert.Equal(" worldhello", Text);
 
@@ -160,7 +165,7 @@ namespace CSharpCalc.Tests
             Assert.Equal("", Text);
 
             SetSavedText("void f() {\n x;\n}");
-            code.ToggleCollapseState(1);
+            code.ToggleCollapseState(0);
             Gui.Click("CopyVisibleTextMenuItem");
             Assert.Equal("void f() {", Clipboard.GetText());
         }
@@ -171,11 +176,11 @@ namespace CSharpCalc.Tests
             string path = NewFile(CSCWorkspaceManager.TemplateFolder, "template.csc");
             File.WriteAllText(path, "T();");
             SetSavedText("ab");
-            Gui.Editor.CodeRepository.MoveCursorTo(1, 1);
+            Gui.Editor.CodeRepository.MoveCursorTo(1, 0);
 
             Gui.Click("InsertTemplateMenuItem", Gui.FileDialog(path));
             Assert.Equal("aT();b", Text);
-            Assert.False(Settings.Unsaved);
+            Assert.True(Settings.Unsaved);
         }
 
         [Fact]
@@ -192,12 +197,15 @@ namespace CSharpCalc.Tests
             Assert.Equal((int)CSCErrorIcon.Error, row.ImageIndex);
             Assert.Equal("CS0103", row.SubItems[1].Text);
             Assert.Contains("undefinedVar", row.SubItems[2].Text);
-            Assert.Equal("2", row.SubItems[3].Text);
+            Assert.Equal("1", row.SubItems[3].Text);
             Assert.Equal("9", row.SubItems[4].Text);
 
             SetSavedText("//inline missing.cs");
             Gui.Click("CompileButton");
             Assert.Equal("Inline file not found:  " + Path.Combine(CSCWorkspaceManager.InlineFolder, "missing.cs"), messages.Items[0].SubItems[2].Text);
+            SetSavedText("//inline");
+            Gui.Click("CompileButton");
+            Assert.StartsWith("Inline file not found:", messages.Items[0].SubItems[2].Text);
 
             foreach (string forbidden in new[] { "System.IO.File.Delete(\"x\");", "System.Net.WebClient c = null;" })
             {

@@ -19,7 +19,7 @@ namespace CSharpCalc.Tests
 
             int updates = 0;
             editor.CodeRepository.TextUpdateDelegate = () => updates++;
-            editor.InsertText("// c");
+            editor.InsertText("// c\r\n");
             Assert.True(updates > 0);
             Assert.Equal("// c\r\nint a = 1;\r\nstring s = \"x\";", editor.GetText(true).Trim());
         }
