@@ -116,8 +116,7 @@ namespace CSharpCalc
             // The loaded text is where the undo history starts
             Journal.Current.Document = CSCDocument.Copy(Lines);
 
-            if (TextUpdateDelegate != null)
-                TextUpdateDelegate();
+            ReportTextUpdate();
         }
 
         public void InsertText(string text)
@@ -411,9 +410,14 @@ namespace CSharpCalc
             Journal.Commit();
             Journal.Push(CSCDocument.Copy(Lines), CSCDocument.Copy(CursorPos), FirstLine);
 
+            ReportTextUpdate();
+
+        }
+
+        private void ReportTextUpdate()
+        {
             if (TextUpdateDelegate != null)
                 TextUpdateDelegate();
-
         }
 
         public bool UndoStep()
@@ -431,8 +435,7 @@ namespace CSharpCalc
 
                 Lines = CSCDocument.Copy(e.Document);
 
-                if (TextUpdateDelegate != null)
-                    TextUpdateDelegate();
+                ReportTextUpdate();
 
                 return true;
             }
@@ -455,8 +458,7 @@ namespace CSharpCalc
 
                 Lines = CSCDocument.Copy(e.Document);
 
-                if (TextUpdateDelegate != null)
-                    TextUpdateDelegate();
+                ReportTextUpdate();
 
                 return true;
             }
