@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Media.Media3D;
 namespace CSCRuntime
 {
@@ -239,11 +240,11 @@ namespace CSCRuntime
             }
             newobj.AddVertex(cx, cy, cz);
 
-            double[] us = new double[vcount];
+            double[] us = new double[newobj.P.Count];      // the center point is the first and the last vertex
             double totallength = 0;
             us[0] = 0.0;
             double dx, dy, dz;
-            for (int i = 1; i < vcount; i++)
+            for (int i = 1; i < us.Length; i++)
             {
                 dx = newobj.P[i].X - newobj.P[i - 1].X;
                 dy = newobj.P[i].Y - newobj.P[i - 1].Y;
@@ -252,12 +253,12 @@ namespace CSCRuntime
                 us[i] = totallength;
             }
 
-            for (int i = 1; i < vcount; i++)
+            for (int i = 1; i < us.Length; i++)
             {
                 us[i] /= totallength;
             }
 
-            for (int i = 0; i < vcount; i++)
+            for (int i = 0; i < us.Length; i++)
             {
                 newobj.AddUVCoordinate(us[i], 0.0);
             }
@@ -309,7 +310,7 @@ namespace CSCRuntime
             for (int i = 0; i < cnt; i++)
             {
                 double[] d = ToPoint(sa[i]);
-                newobj.AddVertex(d[0], d[1], 0.0);
+                newobj.AddVertex(d[0] * scale, d[1] * scale, 0.0);
             }
 
             double[] us = new double[cnt];
@@ -1699,10 +1700,13 @@ namespace CSCRuntime
 			try 
 			{
 				string[] sa = data.Split(new char[] {' '}, StringSplitOptions.RemoveEmptyEntries);
-				p[0] = Convert.ToDouble(sa[0]);
-				p[1] = Convert.ToDouble(sa[1]);
+				p[0] = Convert.ToDouble(sa[0], CultureInfo.InvariantCulture);
+				p[1] = Convert.ToDouble(sa[1], CultureInfo.InvariantCulture);
 			}  
-			catch (Exception) {}
+			catch (Exception)
+			{
+				CSCConsole.Error("CSC3DFactory::CreatePath(string points, double scale)", "Parse error in point: " + data.Trim() + ", please check the syntax");
+			}
 
             return p;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows;
 using System.Windows.Media;
@@ -62,7 +63,7 @@ namespace CSCRuntime {
         /// </summary>
         /// <returns>The copied object</returns>
         public CSC3DObject Clone() {
-            CSC3DObject obj = new CSC3DObject();
+            CSC3DObject obj = new CSC3DObject(_ispath);
             obj.P = P.Clone();
             obj.Q = Q.Clone();
             obj.T = T.Clone();
@@ -87,13 +88,13 @@ namespace CSCRuntime {
             StringBuilder vertexbuilder = new StringBuilder();
             int maxp = P.Count;
             for (int i = 0; i < maxp; i++) {
-                vertexbuilder.Append(P[i].X.ToString() + " " + P[i].Y.ToString() + " " + P[i].Z.ToString() + ", ");
+                vertexbuilder.Append(P[i].X.ToString(CultureInfo.InvariantCulture) + " " + P[i].Y.ToString(CultureInfo.InvariantCulture) + " " + P[i].Z.ToString(CultureInfo.InvariantCulture) + ", ");
             }
             builder.Append(vertexbuilder.ToString().TrimEnd(new char[] { ',', ' ' }) + "; ");
             vertexbuilder = new StringBuilder();
             int maxq = Q.Count;
             for (int i = 0; i < maxq; i++) {
-                vertexbuilder.Append(Q[i].X.ToString() + " " + Q[i].Y.ToString() + ", ");
+                vertexbuilder.Append(Q[i].X.ToString(CultureInfo.InvariantCulture) + " " + Q[i].Y.ToString(CultureInfo.InvariantCulture) + ", ");
             }
             if (maxq > 0) {
                 builder.Append(vertexbuilder.ToString().TrimEnd(new char[] { ',', ' ' }) + "; ");
@@ -118,13 +119,13 @@ namespace CSCRuntime {
             StringBuilder vertexbuilder = new StringBuilder();
             int maxp = P.Count;
             for (int i = 0; i < maxp; i++) {
-                vertexbuilder.Append(Math.Round(P[i].X, decimals).ToString() + " " + Math.Round(P[i].Y, decimals).ToString() + " " + Math.Round(P[i].Z, decimals).ToString() + ", ");
+                vertexbuilder.Append(Math.Round(P[i].X, decimals).ToString(CultureInfo.InvariantCulture) + " " + Math.Round(P[i].Y, decimals).ToString(CultureInfo.InvariantCulture) + " " + Math.Round(P[i].Z, decimals).ToString(CultureInfo.InvariantCulture) + ", ");
             }
             builder.Append(vertexbuilder.ToString().TrimEnd(new char[] { ',', ' ' }) + "; ");
             vertexbuilder = new StringBuilder();
             int maxq = Q.Count;
             for (int i = 0; i < maxq; i++) {
-                vertexbuilder.Append(Math.Round(Q[i].X, decimals).ToString() + " " + Math.Round(Q[i].Y, decimals).ToString() + ", ");
+                vertexbuilder.Append(Math.Round(Q[i].X, decimals).ToString(CultureInfo.InvariantCulture) + " " + Math.Round(Q[i].Y, decimals).ToString(CultureInfo.InvariantCulture) + ", ");
             }
             if (maxq > 0) {
                 builder.Append(vertexbuilder.ToString().TrimEnd(new char[] { ',', ' ' }) + "; ");
@@ -211,9 +212,9 @@ namespace CSCRuntime {
                 if (data.Length != 3) {
                     return;
                 }
-                double x = Convert.ToDouble(data[0]);
-                double y = Convert.ToDouble(data[1]);
-                double z = Convert.ToDouble(data[2]);
+                double x = Convert.ToDouble(data[0], CultureInfo.InvariantCulture);
+                double y = Convert.ToDouble(data[1], CultureInfo.InvariantCulture);
+                double z = Convert.ToDouble(data[2], CultureInfo.InvariantCulture);
                 AddVertex(x, y, z);
             }
             catch (Exception) {
@@ -245,8 +246,8 @@ namespace CSCRuntime {
                 if (data.Length != 2) {
                     return;
                 }
-                double u = Convert.ToDouble(data[0]);
-                double v = Convert.ToDouble(data[1]);
+                double u = Convert.ToDouble(data[0], CultureInfo.InvariantCulture);
+                double v = Convert.ToDouble(data[1], CultureInfo.InvariantCulture);
                 AddUVCoordinate(u, v);
             }
             catch (Exception) {
@@ -344,11 +345,9 @@ namespace CSCRuntime {
                 plist.Add(new Point3D(P[T[3 * i]].X, P[T[3 * i]].Y, P[T[3 * i]].Z));
                 plist.Add(new Point3D(P[T[3 * i + 1]].X, P[T[3 * i + 1]].Y, P[T[3 * i + 1]].Z));
                 plist.Add(new Point3D(P[T[3 * i + 2]].X, P[T[3 * i + 2]].Y, P[T[3 * i + 2]].Z));
-                if (Q.Count == P.Count) { // Attention: Mesh does not work always when # Q != # P
-                    qlist.Add(new Point(0, 0));
-                    qlist.Add(new Point(1, 0));
-                    qlist.Add(new Point(0, 1));
-                }
+                qlist.Add(new Point(0, 0));
+                qlist.Add(new Point(1, 0));
+                qlist.Add(new Point(0, 1));
                 tlist.Add(3 * i);
                 tlist.Add(3 * i + 1);
                 tlist.Add(3 * i + 2);

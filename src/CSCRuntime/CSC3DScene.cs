@@ -104,7 +104,14 @@ namespace CSCRuntime
                 System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(stream);
 
                 CSCDisplay.GC.DrawImage(bmp, 0.0f, 0.0f);
+                bmp.Dispose();
             }
+
+            //Hand the viewport back and take out this call's lights and visual, so the scene renders again as it is
+            uc.Content = null;
+            _vp.Children.Remove(mv);
+            _sg.Children.Remove(al);
+            _sg.Children.Remove(dl);
         }
 
         /// <summary>

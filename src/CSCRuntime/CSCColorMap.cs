@@ -244,6 +244,9 @@ namespace CSCRuntime
 
 			}
 
+			// The current map is a copy, so changing it leaves the preset as it is
+			_current_map = (Color[])_current_map.Clone();
+
 
 
 		}
@@ -268,8 +271,8 @@ namespace CSCRuntime
 		/// </summary>
 		public static void Interpolate(int i1, Color color1, int i2, Color color2)
 		{
-			// First make the indices in ascending order. The colors are left
-			// as given.
+			// First make the indices in ascending order. Each color goes along
+			// with its index.
 
 			int i;
 			if(i2<i1)
@@ -277,6 +280,9 @@ namespace CSCRuntime
 				i = i2;
 				i2 = i1;
 				i1 = i;
+				Color c = color2;
+				color2 = color1;
+				color1 = c;
 			}
 
 			double R1 = color1.R;
@@ -298,7 +304,7 @@ namespace CSCRuntime
 
 			for(int j=i1; j<=i2; j++)
 			{
-				d1 = (double)(j - i1) / (double)(i2 - i1);
+				d1 = (i2 == i1) ? 0.0 : (double)(j - i1) / (double)(i2 - i1);
 				d2 = 1 - d1;
 
 				R = (byte)(d2*R1+d1*R2);
@@ -491,8 +497,14 @@ namespace CSCRuntime
 			if(range == 0)
 				return _current_map[0];
 
-			if(periodic)
+			// An infinite value has no place in a period and is clamped like a non-periodic one
+			if(periodic && !double.IsInfinity(value))
 			{
+				// Whole periods are taken off first, so each loop below runs once at most
+				if(value < min)
+					value = min + (value - min) % range;
+				if(value > max)
+					value = max + (value - max) % range;
 				while(value < min)
 					value += range;
 				while(value > max)

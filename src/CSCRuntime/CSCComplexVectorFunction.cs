@@ -336,12 +336,12 @@ namespace CSCRuntime
 
         protected virtual CSCComplexVector Eval(double arg)
         {
-            if (_samples == null || MaxIndex < 1)
+            if (_samples == null || _samples.Count == 0)
             {
                 return null;
             }
 
-            if (arg <= XMin)
+            if (arg <= XMin || MaxIndex < 1)
             {
                 return _samples[0];
             }

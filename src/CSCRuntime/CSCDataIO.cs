@@ -107,8 +107,11 @@ namespace CSCRuntime
         }
         public static void WriteSurface()
         {
+            // The surface is a png file; the text files keep the extension of the file pattern
+            string extension = _extension;
             _extension = "png";
             string fpath = ComposeFilePath();
+            _extension = extension;
             if (fpath == null) return;
             try
             {

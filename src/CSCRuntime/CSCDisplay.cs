@@ -55,8 +55,9 @@ namespace CSCRuntime
                 }
             _surface = new Bitmap(PixelWidth, PixelHeight, PixelFormat.Format32bppArgb);
             using (Graphics gc = Graphics.FromImage(Surface))
+            using (SolidBrush brush = new SolidBrush(color))
                 {
-                gc.FillRectangle(new SolidBrush(color), 0, 0, PixelWidth, PixelHeight);
+                gc.FillRectangle(brush, 0, 0, PixelWidth, PixelHeight);
                 }
             }
 
@@ -72,8 +73,9 @@ namespace CSCRuntime
                 return;
                 }
             using (Graphics gc = Graphics.FromImage(Surface))
+            using (SolidBrush brush = new SolidBrush(color))
                 {
-                gc.FillRectangle(new SolidBrush(color), 0, 0, PixelWidth, PixelHeight);
+                gc.FillRectangle(brush, 0, 0, PixelWidth, PixelHeight);
                 }
             }
 
@@ -195,6 +197,8 @@ namespace CSCRuntime
         /// </summary>
         public static void EndRendering()
             {
+            if (_gc != null)
+                _gc.Dispose();
             _gc = null;
             Locked = false;
             }
@@ -214,7 +218,11 @@ namespace CSCRuntime
                 }
             if (_maincanvas != null)
                 {
+                Image shown = _maincanvas.Image;
                 _maincanvas.Image = (Bitmap)Surface.Clone();
+                // The image shown before is released on the control's own thread, once it is no longer painted
+                if (shown != null)
+                    _maincanvas.BeginInvoke(new Action(shown.Dispose));
                 }
             }
 

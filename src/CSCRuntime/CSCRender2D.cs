@@ -272,6 +272,7 @@ namespace CSCRuntime
       sf.LineAlignment = StringAlignment.Center;
       sf.Alignment = StringAlignment.Center;
       CSCDisplay.GC.DrawString(text, ActiveFont, ActiveBrush, x + dx, y - dy, sf);
+      sf.Dispose();
     }
 
     public static void DrawVerticalCenteredText(int x, int y, string text, int dx, int dy)
@@ -317,6 +318,7 @@ namespace CSCRuntime
       sf.Alignment = StringAlignment.Center;
       Point p = CSCDisplay.ToPixel(x, y);
       CSCDisplay.GC.DrawString(text, ActiveFont, ActiveBrush, p.X + dx, p.Y - dy, sf);
+      sf.Dispose();
     }
 
     public static void DrawVerticalCenteredText(double x, double y, string text, int dx, int dy)
@@ -486,6 +488,9 @@ namespace CSCRuntime
 
     public static void ResetStyles()
     {
+      _brush.Dispose();
+      _pen.Dispose();
+      _font.Dispose();
       _brush = new SolidBrush(Color.Black);
       _pen = new Pen(Color.Black);
       _font = new Font("Arial", 10, FontStyle.Bold);
@@ -493,7 +498,10 @@ namespace CSCRuntime
 
     public static void SetLineColor(Color color)
     {
-      _pen = new Pen(color);
+      // The new pen keeps the line width
+      float width = _pen.Width;
+      _pen.Dispose();
+      _pen = new Pen(color, width);
     }
 
     public static void SetLineWidth(double width)
@@ -511,11 +519,13 @@ namespace CSCRuntime
 
     public static void SetFillColor(Color color)
     {
+      _brush.Dispose();
       _brush = new SolidBrush(color);
     }
 
     public static void SetFont(string family, float size, bool bold)
     {
+      _font.Dispose();
       if(bold) {
         _font = new Font(family, size, FontStyle.Bold);
       }

@@ -151,7 +151,7 @@ namespace CSCRuntime
             }
             else
             {
-                Create(bitmap);
+                Create((Bitmap)bitmap.Clone());     // Create releases the bitmap it is given, and this one stays the caller's
             }
         }
         // This constructors creates a 3D texture of a given type and size
@@ -231,6 +231,8 @@ namespace CSCRuntime
             System.Drawing.Brush fgbrush = new SolidBrush(_style.FGColor);
             GC.FillRectangle(fgbrush, 100, height - 100, width - 200, 100);
             GC.FillRectangle(System.Drawing.Brushes.Red, 0, 0, 50, 50);
+            bgbrush.Dispose();
+            fgbrush.Dispose();
         }
         // Helper functions
         //
@@ -320,6 +322,8 @@ namespace CSCRuntime
                     } // j
                 } // i
             }
+            brush1.Dispose();
+            brush2.Dispose();
             return bitmap;
         }
         private Bitmap CreateGrid(CSC3DTextureSize size)
@@ -374,6 +378,8 @@ namespace CSCRuntime
                     gc.DrawLine(pen, 0, i * step, ext, i * step);       // left right
                 }              
             }
+            bgbrush.Dispose();
+            pen.Dispose();
             return bitmap;
         }
         private Bitmap CreateMesh(CSC3DTextureSize size)
@@ -403,6 +409,8 @@ namespace CSCRuntime
                 gc.DrawLine(pen, 0, ext, ext, 0);
 
             }
+            bgbrush.Dispose();
+            pen.Dispose();
             return bitmap;
         }
         private Bitmap CreateLabel(string text, CSC3DTextureSize size)
@@ -437,6 +445,7 @@ namespace CSCRuntime
                 _ratiow = (double)w / h;        // set w/h ratio of texture image
                 _ratioh = (double)h / w;
             }
+            measurebitmap.Dispose();
             Bitmap bitmap = new Bitmap(w, h);
             Brush bgbrush = new SolidBrush(_style.BGColor);
             Brush fgbrush = new SolidBrush(_style.FGColor);
@@ -447,6 +456,9 @@ namespace CSCRuntime
                 gc.FillRectangle(bgbrush, 0, 0, bitmapsize.Width, bitmapsize.Height);       // draws the background
                 gc.DrawString(text, font, fgbrush, new RectangleF(0 + _style.XOffset, 0 + _style.YOffset, w, h));       // text paints the foreground
             }
+            font.Dispose();
+            bgbrush.Dispose();
+            fgbrush.Dispose();
             return bitmap;
         }
         private Bitmap CreateCustom(CSC3DTextureSize size)
@@ -472,6 +484,7 @@ namespace CSCRuntime
                 b.Freeze();
                 _texture = b;
             }
+            bitmap.Dispose();
         }
         private int Extension(CSC3DTextureSize size)
         {
@@ -738,6 +751,7 @@ namespace CSCRuntime
         //  Clear the console and log protocol
         public static void Clear()
         {
+            _protocol = new System.Text.StringBuilder();
             if (_mainconsole == null) { return; }
             try
             {
@@ -747,7 +761,6 @@ namespace CSCRuntime
             catch (Exception)
             {
             }
-            _protocol = new System.Text.StringBuilder();
         }
         /// <summary>
         /// Writes text into the console
@@ -866,6 +879,9 @@ namespace CSCRuntime
         {
             get
             {
+                if (_mainconsole == null) { return ""; }
+                if (_mainconsole.InvokeRequired)        // have to invoke to have cross-thread access to visual component controls
+                    return (string)_mainconsole.Invoke(new Func<string>(() => _mainconsole.Text));
                 return _mainconsole.Text;
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -18,7 +19,7 @@ namespace CSCRuntime
         double[] matrix = new double[nums.Length];
         for (int i = 0; i < matrix.Length; i++)
         {
-          matrix[i] = Convert.ToDouble(nums[i]);
+          matrix[i] = Convert.ToDouble(nums[i], CultureInfo.InvariantCulture);
         }
         return matrix;
       }
@@ -407,7 +408,7 @@ namespace CSCRuntime
       {
         for (int j = 0; j < Width; j++)
         {
-          builder.Append(_m[i, j].ToString());
+          builder.Append(_m[i, j].ToString(CultureInfo.InvariantCulture));
           if (j < Width - 1)
             builder.Append(", ");
         }

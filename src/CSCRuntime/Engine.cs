@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
@@ -196,7 +197,7 @@ namespace CSCRuntime
             StringBuilder sb = new StringBuilder();
             foreach (double v in _values)
             {
-                sb.Append(v.ToString() + ", ");
+                sb.Append(v.ToString(CultureInfo.InvariantCulture) + ", ");
             }
             return sb.ToString().Trim(new char[] { ',', ' ' });
         }

@@ -138,13 +138,15 @@ namespace CSharpCalc
         /// </summary>
         public static void Stop()
         {
-            if (SimulationThread == null) { return; }
+            // The job clears SimulationThread itself when it ends, so the thread is held here
+            Thread thread = SimulationThread;
+            if (thread == null) { return; }
             try
             {
-                SimulationThread.Interrupt();               // interrupt thread
-                if (!SimulationThread.Join(2000))   // if we want to interrupt and there is a deadlock deep down...
+                thread.Interrupt();               // interrupt thread
+                if (!thread.Join(2000))   // if we want to interrupt and there is a deadlock deep down...
                 {
-                    SimulationThread.Abort();                   // ...then abort the thread
+                    thread.Abort();                   // ...then abort the thread
                 }
                 SimulationThread = null;
                 CSCRuntime.CSCConsole.Writeln(Settings.InteruptedTermination);     // break the bad news to the user

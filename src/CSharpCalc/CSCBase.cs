@@ -75,7 +75,9 @@ namespace CSharpCalc
 			{
 				try
 				{
-					CreateWorkspace();
+					// Only missing folders call for CreateWorkspace, which saves the configuration again
+					if (!Directory.Exists(EtcFolder))
+						CreateWorkspace();
 					string file = Path.Combine(EtcFolder, _configfile);
 					File.WriteAllText(file, DataDirectory);
 				}

@@ -194,12 +194,13 @@ Release notes of revision beta 1:
         /// log untouched.
         /// </summary>
         private void ShowFile() {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = Settings.DefaultFileFilter;
-            dialog.InitialDirectory = CSCWorkspaceManager.CodeFolder;
-            if (dialog.ShowDialog() == DialogResult.OK) {
-                string text = "Content of file: " + System.IO.Path.GetFileName(dialog.FileName) + "\r\n===========================================================================\r\n\r\n" + System.IO.File.ReadAllText(dialog.FileName);
-                Display(text);
+            using (OpenFileDialog dialog = new OpenFileDialog()) {
+                dialog.Filter = Settings.DefaultFileFilter;
+                dialog.InitialDirectory = CSCWorkspaceManager.CodeFolder;
+                if (dialog.ShowDialog() == DialogResult.OK) {
+                    string text = "Content of file: " + System.IO.Path.GetFileName(dialog.FileName) + "\r\n===========================================================================\r\n\r\n" + System.IO.File.ReadAllText(dialog.FileName);
+                    Display(text);
+                }
             }
         }
         /// <summary>

@@ -20,9 +20,9 @@ namespace CSharpCalc
             foreach (string line in lines)
             {
                 string l = line.Trim();
-                if (l.Contains("System.IO."))
+                if (l.Contains("System.IO"))
                     ForbiddenReference = true;
-                if (l.Contains("System.Net."))
+                if (l.Contains("System.Net"))
                     ForbiddenReference = true;
                 if (l.Contains("<classcode>"))
                 { context = CSCLineMapEntry.CLASSCONTEXT; linenumber++; continue; }
@@ -33,7 +33,11 @@ namespace CSharpCalc
                     string[] inlinedlines = InlineCode(l);
                     if (inlinedlines == null) return false;
                     foreach (string il in inlinedlines)
+                    {
+                        if (il.Contains("System.IO") || il.Contains("System.Net"))
+                            ForbiddenReference = true;
                         CSCLineMap.Add(il, -2, CSCLineMapEntry.INLINECONTEXT, true, InlinePath);
+                    }
                     linenumber++;
                     continue;
                 }

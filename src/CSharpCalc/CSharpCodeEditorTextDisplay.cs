@@ -166,6 +166,8 @@ namespace CSharpCalc
 				return; 
 			CodeRepository.DelSelectedText();
 			CodeRepository.InsertChar(e.KeyChar);
+			CodeRepository.EnsureCaretVisible(DisplayWidth, DisplayHeight);
+			UpdateControl();
 			InvalidateControl();
 		}
 

@@ -75,6 +75,7 @@ namespace CSharpCalc
             CursorPos.Y = 0;
 
             Journal.Clear();
+            EndHighlight();
 
         }
 
@@ -288,9 +289,17 @@ namespace CSharpCalc
 
             if (CursorPos.Y >= NumLines - 1)
             {
-                Lines.Add(new ColoredTextLine());
+                // The text after the caret goes down to the new last line, with any lines folded into it
+                ColoredTextLine last = Lines[CursorPos.Y].CutToEnd(CursorPos.X);
+                if (last.Length != 0)
+                {
+                    last.Lines.AddRange(Lines[CursorPos.Y].Lines);
+                    Lines[CursorPos.Y].Lines.Clear();
+                }
+                Lines.Add(last);
                 CursorPos.X = 0;
                 CursorPos.Y = NumLines - 1;
+                PushLinesOnTheJournalStack();
                 return;
             }
 

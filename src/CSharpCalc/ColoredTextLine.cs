@@ -46,7 +46,8 @@ namespace CSharpCalc
       nline._collapselevel = _collapselevel;
       nline._firstchar = _firstchar;
       nline._clean = _clean;
-      nline.Characters.AddRange(Characters);
+      foreach (ColoredChar c in Characters)
+        nline.Characters.Add(c.Copy());
 
 
       foreach(ColoredTextLine line in Lines)

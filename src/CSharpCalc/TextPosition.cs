@@ -11,11 +11,8 @@ namespace CSharpCalc
     public class TextPosition
     {
 
-        private static System.Random RANDOM = new System.Random(DateTime.Now.Millisecond);
-
         private int _x;
         private int _y;
-        private int _hash = RANDOM.Next();
 
         public TextPosition()
         {
@@ -54,7 +51,8 @@ namespace CSharpCalc
 
         public override int GetHashCode()
         {
-            return _hash;
+            // Equal positions give equal hash codes
+            return (Y << 16) ^ X;
         }
 
         public static bool operator ==(TextPosition TP1, TextPosition TP2)

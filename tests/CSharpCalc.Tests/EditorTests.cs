@@ -76,6 +76,13 @@ namespace CSharpCalc.Tests
             Assert.Equal("x = 1", editor.GetSelectedText());
             Type(display, "y");
             Assert.Equal("int y; // c\r\nstring s = \"a\";", Text(editor));
+
+            //Typing on past the right edge scrolls the caret into view
+            Key(display, Keys.End);
+            Type(display, new string('z', 100));
+            CSharpCodeEditorTextRepository repository = editor.CodeRepository;
+            Assert.InRange(repository.CursorX - repository.FirstColumn, 0, ((CSharpCodeEditorTextDisplay)display).DisplayWidth - 1);
+            Assert.Equal(repository.FirstColumn, Gui.Field<HScrollBar>(editor, "HorizontalScrollBar").Value);
             form.Dispose();
         }
 
@@ -138,7 +145,7 @@ namespace CSharpCalc.Tests
         }
 
         [Fact]
-        public void UndoLeavesNoSelectionBehind()
+        public void UndoAndNewTextLeaveNoSelectionBehind()
         {
             CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
             editor.SetText("abc");
@@ -149,6 +156,35 @@ namespace CSharpCalc.Tests
             editor.UndoStep();
             editor.Delete();
             Assert.Equal("bc", Text(editor));
+
+            editor.SetText("a\nb\nc");
+            editor.CodeRepository.MoveCursorTo(1, 2);
+            editor.CodeRepository.BeginHighlight();
+            editor.CodeRepository.MoveCursorTo(0, 0);
+            editor.SetText("x");
+            editor.Delete();
+            Assert.Equal("", Text(editor));
+        }
+
+        [Fact]
+        public void EnterSplitsAFoldedLastLine()
+        {
+            CSharpCodeEditorControl editor = new CSharpCodeEditorControl();
+            Control display = Gui.Field<Control>(editor, "TextDisplay");
+            editor.SetText("x{\n a");
+            editor.CodeRepository.ToggleCollapseState(0);
+            Assert.Equal(1, editor.CodeRepository.NumLines);
+            editor.CodeRepository.MoveCursorTo(1, 0);
+            Key(display, Keys.Return);
+            Assert.Equal("x\r\n{\r\n a", Text(editor));
+            editor.UndoStep();
+            Assert.Equal("x{\r\n a", Text(editor));
+        }
+
+        [Fact]
+        public void EqualPositionsAreOneKey()
+        {
+            Assert.Contains(new TextPosition(3, 1), new System.Collections.Generic.HashSet<TextPosition> { new TextPosition(3, 1) });
         }
 
         [Fact]

@@ -207,7 +207,10 @@ namespace CSharpCalc.Tests
             Gui.Click("CompileButton");
             Assert.StartsWith("Inline file not found:", messages.Items[0].SubItems[2].Text);
 
-            foreach (string forbidden in new[] { "System.IO.File.Delete(\"x\");", "System.Net.WebClient c = null;" })
+            //Also through a using directive or an inline file
+            File.WriteAllText(Path.Combine(CSCWorkspaceManager.InlineFolder, "files.cs"), "public static class Files { public static void Remove() { System.IO.File.Delete(\"x\"); } }");
+            foreach (string forbidden in new[] { "System.IO.File.Delete(\"x\");", "System.Net.WebClient c = null;",
+                "<classcode>\nusing System.IO;\n<maincode>\nFile.Delete(\"x\");", "//inline files.cs\nFiles.Remove();" })
             {
                 SetSavedText(forbidden);
                 Gui.Click("CompileButton", alert => Gui.Press(alert, "OK"));
@@ -233,7 +236,11 @@ namespace CSharpCalc.Tests
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)canvas.Image).GetPixel(50, 50).ToArgb());
             Assert.Contains("done", console.Text);
 
+            //The picture shown before is released once a new one is presented
+            Image shown = canvas.Image;
             Gui.Click("EditButton");
+            Application.DoEvents();
+            Assert.Throws<ArgumentException>(() => shown.Width);
             Assert.False(main.Panel1Collapsed);
             Assert.Equal("", console.Text);
             Assert.Equal(Color.White.ToArgb(), ((Bitmap)canvas.Image).GetPixel(50, 50).ToArgb());
@@ -349,6 +356,13 @@ namespace CSharpCalc.Tests
             Gui.Click("ActivateUserProfileButton");
             Gui.Click("ActivateLocalFolderButton");
             Assert.Equal("", CSCWorkspaceManager.DataDirectory);
+
+            //A configuration file that can't be written leaves the folder chosen for this run
+            string conf = Path.Combine(CSCWorkspaceManager.EtcFolder, "csharpcalc.conf");
+            File.Delete(conf);
+            Directory.CreateDirectory(conf);
+            SetDataDirectory(localdata);
+            Directory.Delete(conf);
             Gui.Click("ActivateUserProfileButton");
         }
 

@@ -197,9 +197,15 @@ namespace CSharpCalc.Tests
             CSCColorMap.SetToColor(Color.Green);
             CSCColorMap.Interpolate(200, Color.White, 100, Color.Black);
             Assert.Equal(Color.Green.ToArgb(), CSCColorMap.GetColor(99).ToArgb());
-            Assert.Equal(Color.White.ToArgb(), CSCColorMap.GetColor(100).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), CSCColorMap.GetColor(100).ToArgb());
             Assert.Equal(Color.FromArgb(127, 127, 127).ToArgb(), CSCColorMap.GetColor(150).ToArgb());
-            Assert.Equal(Color.Black.ToArgb(), CSCColorMap.GetColor(200).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), CSCColorMap.GetColor(200).ToArgb());
+
+            //Changing the current map leaves its preset as it was
+            CSCColorMap.SetTo(CSCColorMapType.Red);
+            CSCColorMap.SetToColor(Color.Green);
+            CSCColorMap.SetTo(CSCColorMapType.Red);
+            Assert.Equal(Color.FromArgb(127, 0, 0).ToArgb(), CSCColorMap.GetColor(127).ToArgb());
 
             Assert.Equal(Color.FromArgb(128, 128, 128).ToArgb(), CSCColorMap.MixColors(Color.Black, Color.White, 0.5f).ToArgb());
             Assert.Equal(Color.FromArgb(255, 100, 0).ToArgb(), CSCColorMap.MultiplyColor(Color.FromArgb(200, 50, 0), 2).ToArgb());
@@ -330,6 +336,19 @@ namespace CSharpCalc.Tests
             Assert.Equal(22, mm[1, 1], 10);
             Assert.Equal(2, m.Transpose()[1, 0], 10);
             Assert.Equal("1, 2; 3, 4", m.Serialize());
+
+            //Serializations read back the same where the decimal separator is a comma
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(2.5, new CSCRealMatrix(new CSCRealMatrix("1, 2.5; 3, 4").Serialize())[0, 1], 10);
+                Assert.Equal(0.5, new CSCRealVector(new CSCRealVector("0.5, 1").Serialize())[0], 10);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Equal(Math.E, CSCRealMatrix.Exp(CSCRealMatrix._1(1), 100000)[0, 0], 4);
 
             Assert.Equal(new double[] { 1.5, -2 }, CSCTypeMethods.ToDoubleArray("1.5, -2"));
