@@ -20,9 +20,7 @@ namespace CSharpCalc
             foreach (string line in lines)
             {
                 string l = line.Trim();
-                if (l.Contains("System.IO"))
-                    ForbiddenReference = true;
-                if (l.Contains("System.Net"))
+                if (IsForbidden(l))
                     ForbiddenReference = true;
                 if (l.Contains("<classcode>"))
                 { context = CSCLineMapEntry.CLASSCONTEXT; linenumber++; continue; }
@@ -34,7 +32,7 @@ namespace CSharpCalc
                     if (inlinedlines == null) return false;
                     foreach (string il in inlinedlines)
                     {
-                        if (il.Contains("System.IO") || il.Contains("System.Net"))
+                        if (IsForbidden(il))
                             ForbiddenReference = true;
                         CSCLineMap.Add(il, -2, CSCLineMapEntry.INLINECONTEXT, true, InlinePath);
                     }
@@ -91,6 +89,10 @@ namespace CSharpCalc
                 return lines;
             }
             catch (Exception ex) { return null; }
+        }
+        private static bool IsForbidden(string line)
+        {
+            return line.Contains("System.IO") || line.Contains("System.Net");
         }
         private static bool IsInsideFolder(string path, string folder)
         {

@@ -287,23 +287,6 @@ namespace CSharpCalc
         {
             if (!Exists(CursorPos.Y)) return;
 
-            if (CursorPos.Y >= NumLines - 1)
-            {
-                // The text after the caret goes down to the new last line, with any lines folded into it
-                ColoredTextLine last = Lines[CursorPos.Y].CutToEnd(CursorPos.X);
-                if (last.Length != 0)
-                {
-                    last.Lines.AddRange(Lines[CursorPos.Y].Lines);
-                    Lines[CursorPos.Y].Lines.Clear();
-                }
-                Lines.Add(last);
-                CursorPos.X = 0;
-                CursorPos.Y = NumLines - 1;
-                PushLinesOnTheJournalStack();
-                return;
-            }
-
-            int indent = Lines[CursorPos.Y + 1].CollapseLevel;
             ColoredTextLine d = Lines[CursorPos.Y].CutToEnd(CursorPos.X);
 
             if (Lines[CursorPos.Y].Expandable && d.Length != 0)
@@ -313,6 +296,18 @@ namespace CSharpCalc
 
                 Lines[CursorPos.Y].Lines.Clear();
             }
+
+            if (CursorPos.Y >= NumLines - 1)
+            {
+                // The text after the caret becomes the new last line
+                Lines.Add(d);
+                CursorPos.X = 0;
+                CursorPos.Y = NumLines - 1;
+                PushLinesOnTheJournalStack();
+                return;
+            }
+
+            int indent = Lines[CursorPos.Y + 1].CollapseLevel;
 
             IncCursorY();
             d.Prepend(Indent(indent));
