@@ -888,13 +888,13 @@ namespace CSharpCalc
 
             int _new_level = 0;
             int _scope_up_down = 0;
-            int _goto_label_num = 0;
+            int _next_line_number = 0;
             int _line_num = 0;
 
             foreach (ColoredTextLine l in Lines)
             {
                 
-                _goto_label_num = l.SetLineNumber(_goto_label_num);
+                _next_line_number = l.SetLineNumber(_next_line_number);
                 l.LineIndex = _line_num++;
 
                 l.FirstChar = NCF;

@@ -195,14 +195,14 @@ namespace CSharpCalc
     public void InsertCharAt(int pos, char c)
     {
       Clean = false;
-      ColoredChar newline = new ColoredChar(c,TextType.Default);
+      ColoredChar newchar = new ColoredChar(c,TextType.Default);
       if (pos >= Length)
       {
-        _line.Add(newline);
+        _line.Add(newchar);
       }
       else
       {
-        _line.Insert(pos, newline);
+        _line.Insert(pos, newchar);
       }
     }
 

@@ -44,21 +44,21 @@ namespace CSharpCalc
 		{
 			_journal.Clear();
 			_stackpointer = 0;
-			CSharpCodeEditorTextJournalEntry app = new CSharpCodeEditorTextJournalEntry();
-			app.Document = CSCDocument.New();
-			app.CursorPos = new TextPosition(0, 0);
-			app.FirstLine = 0;
-			_journal.Insert(0, app);
+			CSharpCodeEditorTextJournalEntry entry = new CSharpCodeEditorTextJournalEntry();
+			entry.Document = CSCDocument.New();
+			entry.CursorPos = new TextPosition(0, 0);
+			entry.FirstLine = 0;
+			_journal.Insert(0, entry);
 		}
 
 		public void Push(List<ColoredTextLine> document, TextPosition pos, int firstline)
 		{
 			if (Locked) return;
-			CSharpCodeEditorTextJournalEntry app = new CSharpCodeEditorTextJournalEntry();
-			app.Document = document;
-			app.CursorPos = pos;
-			app.FirstLine = firstline;
-			_journal.Insert(0, app);
+			CSharpCodeEditorTextJournalEntry entry = new CSharpCodeEditorTextJournalEntry();
+			entry.Document = document;
+			entry.CursorPos = pos;
+			entry.FirstLine = firstline;
+			_journal.Insert(0, entry);
 			Prune();
 		}
 
