@@ -85,10 +85,9 @@ namespace CSharpCalc
                 InlinePath = Path.Combine(CSCWorkspaceManager.InlineFolder, fullpath);
                 if (!IsInsideFolder(InlinePath, CSCWorkspaceManager.InlineFolder)) return null;
                 if (!File.Exists(InlinePath)) return null;
-                string[] lines = File.ReadAllLines(InlinePath);
-                return lines;
+                return File.ReadAllLines(InlinePath);
             }
-            catch (Exception ex) { return null; }
+            catch (Exception) { return null; }
         }
         private static bool IsForbidden(string line)
         {

@@ -34,7 +34,7 @@ namespace CSharpCalc
         public static void Add(string line, int linenumber, int context, bool processed, string message) 
         { 
             CSCLineMapEntry e = new CSCLineMapEntry();
-            e.Line = line.TrimEnd(new char[] { });
+            e.Line = line.TrimEnd();
             e.LineNumber = linenumber;
             e.Context = context;
             e.CodeIndex = -1;

@@ -280,25 +280,25 @@ namespace CSharpCalc
 							CSharpCodeEditorStyles.LineHeight);
 					GC.DrawString(ch.C.ToString(), CSharpCodeEditorStyles.CodeFont,
 						CSharpCodeEditorStyles.HighlightFGBrush,
-						(float)((j + k)*CSharpCodeEditorStyles.CharWidth - CSharpCodeEditorStyles.CharOffset),
-						(float)(i*CSharpCodeEditorStyles.LineHeight));
+						(j + k)*CSharpCodeEditorStyles.CharWidth - CSharpCodeEditorStyles.CharOffset,
+						i*CSharpCodeEditorStyles.LineHeight);
 				}
 				else
 				{
 					GC.DrawString(ch.C.ToString(), CSharpCodeEditorStyles.CodeFont,
 						CSharpCodeEditorStyles.Get(ch.TextContext),
-						(float)((j + k)*CSharpCodeEditorStyles.CharWidth -
-							CSharpCodeEditorStyles.CharOffset),
-						(float)(i*CSharpCodeEditorStyles.LineHeight));
+						(j + k)*CSharpCodeEditorStyles.CharWidth -
+							CSharpCodeEditorStyles.CharOffset,
+						i*CSharpCodeEditorStyles.LineHeight);
 				}
 			}
 			// The "{..}" marker is drawn in the cell just after the line's last character.
 			if(line.Expandable)
 				GC.DrawString("{..}", CSharpCodeEditorStyles.CodeFont,
 					CSharpCodeEditorStyles.EtcBrush,
-					(float)((j + line.Length)*CSharpCodeEditorStyles.CharWidth -
-					CSharpCodeEditorStyles.CharOffset),
-					(float)(i*CSharpCodeEditorStyles.LineHeight));
+					(j + line.Length)*CSharpCodeEditorStyles.CharWidth -
+					CSharpCodeEditorStyles.CharOffset,
+					i*CSharpCodeEditorStyles.LineHeight);
 			//update display counters			
 			CodeRepository.DisplayedLines++;
 

@@ -125,7 +125,7 @@ namespace CSharpCalc
             if (string.IsNullOrEmpty(text))
                 return;
 
-            string[] lines = text.Split(new char[] { '\n' });
+            string[] lines = text.Split(CSharpCodeEditorStyles.NL);
             for (int i = 0; i < lines.Length; i++)
                 lines[i] = lines[i].TrimEnd(CSharpCodeEditorStyles.CR);
 

@@ -59,7 +59,7 @@ namespace CSharpCalc
 				float width, height;
 				SizeF size = GC.MeasureString("MMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMM", CodeFont);
 				width = size.Width/50;
-				height = GC.MeasureString("MMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMMM", CodeFont).Height;
+				height = size.Height;
 				CharWidth = (int)width;
 				LineHeight = (int)(height * LineSpacing);
 			}
