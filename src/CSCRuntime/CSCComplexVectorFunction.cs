@@ -64,13 +64,13 @@ namespace CSCRuntime
         {
             try
             {
-                string[] events = serialization.Split(new char[] { ';' });
-                XMin = Convert.ToDouble(events[0]);
-                XMax = Convert.ToDouble(events[1]);
+                string[] tokens = serialization.Split(new char[] { ';' });
+                XMin = Convert.ToDouble(tokens[0]);
+                XMax = Convert.ToDouble(tokens[1]);
                 _samples = new List<CSCComplexVector>();
-                for (int k = 2; k < events.Length; k++)
+                for (int k = 2; k < tokens.Length; k++)
                 {
-                    _samples.Add(new CSCComplexVector(events[k]));
+                    _samples.Add(new CSCComplexVector(tokens[k]));
                 }
             }
             catch (Exception)
@@ -86,13 +86,13 @@ namespace CSCRuntime
         {
             try
             {
-                string[] events = serialization.Split(new char[] { ';' });
-                XMin = Convert.ToDouble(events[0]);
-                XMax = Convert.ToDouble(events[1]);
+                string[] tokens = serialization.Split(new char[] { ';' });
+                XMin = Convert.ToDouble(tokens[0]);
+                XMax = Convert.ToDouble(tokens[1]);
                 _samples = new List<CSCComplexVector>();
-                for (int k = 2; k < events.Length; k++)
+                for (int k = 2; k < tokens.Length; k++)
                 {
-                    _samples.Add(new CSCComplexVector(events[k]));
+                    _samples.Add(new CSCComplexVector(tokens[k]));
                 }
             }
             catch (Exception)

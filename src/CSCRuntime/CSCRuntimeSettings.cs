@@ -162,9 +162,9 @@ namespace CSCRuntime
 			StringBuilder app = new StringBuilder();
 			app.Append("GROUP " + Name + "\r\n");
 			app.Append("# -----------------------------------------------\r\n");
-			foreach (CSCParameterRecord app1 in _records)
+			foreach (CSCParameterRecord record in _records)
 			{
-				app.Append(app1.ToString() + "\r\n");
+				app.Append(record.ToString() + "\r\n");
 			}
 			return app.ToString();
 		}
@@ -200,9 +200,9 @@ namespace CSCRuntime
 				}
 			}
 			if (!create) return null;
-			CSCParameterRecord r1 = new CSCParameterRecord(name);
-			_records.Add(r1);
-			return r1;
+			CSCParameterRecord record = new CSCParameterRecord(name);
+			_records.Add(record);
+			return record;
 		}
 
 		public string Name
@@ -257,9 +257,9 @@ namespace CSCRuntime
 				}
 			}
 			if (!create) return null;
-			CSCParameter param1 = new CSCParameter(name);
-			_parameters.Add(param1);
-			return param1;
+			CSCParameter parameter = new CSCParameter(name);
+			_parameters.Add(parameter);
+			return parameter;
 		}
 
 		public string Name

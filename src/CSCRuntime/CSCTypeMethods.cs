@@ -349,17 +349,17 @@ namespace CSCRuntime
       try
       {
         string[] rows = CSCTypeMethods.ToStringArray(serialization);
-        double[] dims = CSCTypeMethods.ToDoubleArray(rows[0]);
-        _w = dims.Length;
+        double[] entries = CSCTypeMethods.ToDoubleArray(rows[0]);
+        _w = entries.Length;
         _h = rows.Length;
         Create();
 
         for (int i = 0; i < Height; i++)
         {
-          dims = CSCTypeMethods.ToDoubleArray(rows[i]);
+          entries = CSCTypeMethods.ToDoubleArray(rows[i]);
           for (int j = 0; j < Width; j++)
           {
-            _m[i, j] = Convert.ToDouble(dims[j]);
+            _m[i, j] = Convert.ToDouble(entries[j]);
           }
         }
       }
@@ -377,17 +377,17 @@ namespace CSCRuntime
       try
       {
         string[] rows = CSCTypeMethods.ToStringArray(serialization);
-        double[] dims = CSCTypeMethods.ToDoubleArray(rows[0]);
-        _w = dims.Length;
+        double[] entries = CSCTypeMethods.ToDoubleArray(rows[0]);
+        _w = entries.Length;
         _h = rows.Length;
         Create();
 
         for (int i = 0; i < Height; i++)
         {
-          dims = CSCTypeMethods.ToDoubleArray(rows[i]);
+          entries = CSCTypeMethods.ToDoubleArray(rows[i]);
           for (int j = 0; j < Width; j++)
           {
-            _m[i, j] = Convert.ToDouble(dims[j]);
+            _m[i, j] = Convert.ToDouble(entries[j]);
           }
         }
       }
