@@ -49,8 +49,8 @@ namespace CSCRuntime
                 return;
             }
 
-            _vp.Width = (double)CSCDisplay.PixelWidth;
-            _vp.Height = (double)CSCDisplay.PixelHeight;
+            _vp.Width = CSCDisplay.PixelWidth;
+            _vp.Height = CSCDisplay.PixelHeight;
 
             //Create a new camera object and set its parameters
             PerspectiveCamera camera = new PerspectiveCamera();

@@ -131,23 +131,22 @@ namespace CSCRuntime
 
 			for(int i=0; i<43; i++)
 				_color_circle_map[i] = System.Drawing.Color.FromArgb
-					(255, 255, (int)(((double)255/(double)42)*(double)i), 0);
+					(255, 255, (int)(255.0/42*i), 0);
 			for(int i=0; i<42; i++)
 				_color_circle_map[i+43] = System.Drawing.Color.FromArgb
-					(255, 255-(int)(((double)255/(double)41)*(double)i), 255, 0);
+					(255, 255-(int)(255.0/41*i), 255, 0);
 			for(int i=0; i<43; i++)
 				_color_circle_map[i+85] = System.Drawing.Color.FromArgb
-					(255, 0, 255, (int)(((double)255/(double)42)*(double)i));
+					(255, 0, 255, (int)(255.0/42*i));
 			for(int i=0; i<42; i++)
 				_color_circle_map[i+128] = System.Drawing.Color.FromArgb
-					(255, 0, 255-(int)(((double)255/(double)41)*(double)i), 255);
+					(255, 0, 255-(int)(255.0/41*i), 255);
 			for(int i=0; i<43; i++)
 				_color_circle_map[i+170] = System.Drawing.Color.FromArgb
-					(255, (int)(((double)255/(double)42)*(double)i), 0, 255);
+					(255, (int)(255.0/42*i), 0, 255);
 			for(int i=0; i<43; i++)
 				_color_circle_map[i+213] = System.Drawing.Color.FromArgb
-					(255, 255, 0, 255-(int)
-						(((double)255/(double)42.0)*(double)i));
+					(255, 255, 0, 255-(int)(255.0/42*i));
 
 			// Hi-Contrast...........................
 			// Alternates black and white with every index starting with black at 0.
@@ -295,16 +294,16 @@ namespace CSCRuntime
 			double G2 = color2.G;
 			double B2 = color2.B;
 
-			byte R = (byte)0;
-			byte G = (byte)0;
-			byte B = (byte)0;
+			byte R = 0;
+			byte G = 0;
+			byte B = 0;
 
-			double d1 = (double)0;
-			double d2 = (double)0;
+			double d1 = 0;
+			double d2 = 0;
 
 			for(int j=i1; j<=i2; j++)
 			{
-				d1 = (i2 == i1) ? 0.0 : (double)(j - i1) / (double)(i2 - i1);
+				d1 = (i2 == i1) ? 0.0 : (double)(j - i1) / (i2 - i1);
 				d2 = 1 - d1;
 
 				R = (byte)(d2*R1+d1*R2);
@@ -312,7 +311,7 @@ namespace CSCRuntime
 				B = (byte)(d2*B1+d1*B2);
 
 				_current_map[j] = System.Drawing.Color.FromArgb(255, 
-					(int)R, (int)G, (int)B);
+					R, G, B);
 			}
 		}
 
@@ -361,14 +360,14 @@ namespace CSCRuntime
 				G = _current_map[i].G;
 				B = _current_map[i].B;
 
-				gray = 0.3 * (double)R + 0.6 * (double)G + 0.1 * (double)B;
+				gray = 0.3 * R + 0.6 * G + 0.1 * B;
 
-				N_R = (double)R + f*(gray - (double)R);
-				N_G = (double)G + f*(gray - (double)G);
-				N_B = (double)B + f*(gray - (double)B);
+				N_R = R + f*(gray - R);
+				N_G = G + f*(gray - G);
+				N_B = B + f*(gray - B);
 				
 				_current_map[i] = System.Drawing.Color.FromArgb(255, 
-					(int)(byte)N_R, (int)(byte)N_G, (int)(byte)N_B);
+					(byte)N_R, (byte)N_G, (byte)N_B);
 			}
 		}
 
@@ -391,14 +390,14 @@ namespace CSCRuntime
 			G = color.G;
 			B = color.B;
 
-			gray = 0.3 * (double)R + 0.6 * (double)G + 0.1 * (double)B;
+			gray = 0.3 * R + 0.6 * G + 0.1 * B;
 
-			N_R = (double)R + f*(gray - (double)R);
-			N_G = (double)G + f*(gray - (double)G);
-			N_B = (double)B + f*(gray - (double)B);
+			N_R = R + f*(gray - R);
+			N_G = G + f*(gray - G);
+			N_B = B + f*(gray - B);
 			
 			return System.Drawing.Color.FromArgb(255, 
-				(int)(byte)N_R, (int)(byte)N_G, (int)(byte)N_B);
+				(byte)N_R, (byte)N_G, (byte)N_B);
 			
 		}
 
@@ -424,7 +423,7 @@ namespace CSCRuntime
 				N_B = LMin + LRange * B;
 				
 				_current_map[i] = System.Drawing.Color.FromArgb(255, 
-					(int)(byte)N_R, (int)(byte)N_G, (int)(byte)N_B);
+					(byte)N_R, (byte)N_G, (byte)N_B);
 			}
 
 		}
@@ -455,7 +454,7 @@ namespace CSCRuntime
 				if(N_B > 255) N_B = 255;
 				
 				_current_map[i] = System.Drawing.Color.FromArgb(255, 
-					(int)(byte)N_R, (int)(byte)N_G, (int)(byte)N_B);
+					(byte)N_R, (byte)N_G, (byte)N_B);
 			}
 		}
 
@@ -535,10 +534,10 @@ namespace CSCRuntime
 			float percent1 = 1.0F - percent;
 
 			return System.Drawing.Color.FromArgb( 
-				(int)(Byte)Math.Round((double)(C1.A * percent1 + C2.A * percent)),
-				(int)(Byte)Math.Round((double)(C1.R * percent1 + C2.R * percent)),
-				(int)(Byte)Math.Round((double)(C1.G * percent1 + C2.G * percent)),
-				 (int)(Byte)Math.Round((double)(C1.B * percent1 + C2.B * percent)));
+				(byte)Math.Round(C1.A * percent1 + C2.A * percent),
+				(byte)Math.Round(C1.R * percent1 + C2.R * percent),
+				(byte)Math.Round(C1.G * percent1 + C2.G * percent),
+				 (byte)Math.Round(C1.B * percent1 + C2.B * percent));
 		}
 
 		/// <summary>
@@ -566,10 +565,10 @@ namespace CSCRuntime
 
 
 			return System.Drawing.Color.FromArgb(
-				(int)C.A, 
-				(int)(Byte)Math.Round((double)((red < 255) ? red : 255)),
-				(int)(Byte)Math.Round((double)((green < 255) ? green : 255)),
-				(int)(Byte)Math.Round((double)((blue < 255)? blue : 255)));
+				C.A, 
+				(byte)Math.Round((red < 255) ? red : 255),
+				(byte)Math.Round((green < 255) ? green : 255),
+				(byte)Math.Round((blue < 255)? blue : 255));
 		}
 
 

@@ -39,7 +39,7 @@ namespace CSCRuntime
                         _m[i, j] = entries[j];
                 }
             }
-            catch (Exception ex) { _w = 3; _h = 3; Create(); CSCConsole.Error("CSCComplexMatrix::CSCComplexMatrix(string serialization)", "Parse error in serialization, please check the syntax"); }
+            catch (Exception) { _w = 3; _h = 3; Create(); CSCConsole.Error("CSCComplexMatrix::CSCComplexMatrix(string serialization)", "Parse error in serialization, please check the syntax"); }
         }
         public CSCComplexMatrix(string serialization, string name)
         {
@@ -57,7 +57,7 @@ namespace CSCRuntime
                         _m[i, j] = entries[j];
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 _w = 3; _h = 3; Create(); CSCConsole.Error("CSCComplexMatrix::CSCComplexMatrix(string serialization)", "Parse error in serialization of object: " + name + ", please check the syntax");
             }

@@ -351,7 +351,7 @@ namespace CSCRuntime
                 return _samples[MaxIndex];
             }
 
-            double istar = (double)MaxIndex * ((arg - XMin) / (XMax - XMin));
+            double istar = MaxIndex * ((arg - XMin) / (XMax - XMin));
 
             int i = (int)Math.Floor(istar);
 

@@ -52,8 +52,7 @@ namespace CSCRuntime
             {
                 string path = ResolveDataPath(filename);
                 if (path == null) return "";
-                string text = File.ReadAllText(path);
-                return text;
+                return File.ReadAllText(path);
             }
             catch (Exception)
             {
@@ -67,8 +66,7 @@ namespace CSCRuntime
             {
                 string path = ResolveDataPath(filename);
                 if (path == null) return null;
-                Bitmap img = new Bitmap(path);
-                return img;
+                return new Bitmap(path);
             }
             catch (Exception)
             {
@@ -97,8 +95,7 @@ namespace CSCRuntime
             {
                 string path = ResolveDataPath(filename);
                 if (path == null) return null;
-                byte[] img = File.ReadAllBytes(path);
-                return img;
+                return File.ReadAllBytes(path);
             }
             catch (Exception)
             {
@@ -155,8 +152,7 @@ namespace CSCRuntime
             if (!_count) return ResolveDataPath(_prefix + "." + _extension);
             string num = _counter.ToString("D8");
             _counter++;
-            string res = ResolveDataPath(_prefix + num + "." + _extension);
-            return res;
+            return ResolveDataPath(_prefix + num + "." + _extension);
         }
         private static string ResolveDataPath(string filename)
         {

@@ -291,12 +291,12 @@ namespace CSCRuntime
         /// <summary>
         /// Return the width of the Surface in pixels as a double
         /// </summary>
-        static double PixelWidthF { get { return (double)PixelWidth; } }
+        static double PixelWidthF { get { return PixelWidth; } }
 
         /// <summary>
         /// Return the height of the Surface in pixels as a double
         /// </summary>
-        static double PixelHeightF { get { return (double)PixelHeight; } }
+        static double PixelHeightF { get { return PixelHeight; } }
 
         #endregion
 
@@ -393,7 +393,7 @@ namespace CSCRuntime
         /// </summary>
         public static double XFromPixel(int xpixel)
             {
-            return (XMin + (double)xpixel / (double)PixelWidth * PhysicalWidth);
+            return (XMin + (double)xpixel / PixelWidth * PhysicalWidth);
             }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace CSCRuntime
         /// </summary>
         public static double YFromPixel(int ypixel)
             {
-            return (YMax - (double)ypixel / (double)PixelHeight * PhysicalHeight);
+            return (YMax - (double)ypixel / PixelHeight * PhysicalHeight);
             }
         #endregion
 

@@ -361,7 +361,7 @@ namespace CSCRuntime
             int lw = (int)(_style.LineMod * step);
 
             Brush bgbrush = new SolidBrush(_style.BGColor);                 // background
-            Pen pen = new Pen(_style.FGColor, (float)lw);
+            Pen pen = new Pen(_style.FGColor, lw);
             
             using (Graphics gc = Graphics.FromImage(bitmap))
             {
@@ -391,7 +391,7 @@ namespace CSCRuntime
             int lw = _style.Level * (int)(_style.LineMod * ext);
 
             Brush bgbrush = new SolidBrush(_style.BGColor);                 // background
-            Pen pen = new Pen(_style.FGColor, (float)lw);
+            Pen pen = new Pen(_style.FGColor, lw);
 
             using (Graphics gc = Graphics.FromImage(bitmap))
             {

@@ -308,7 +308,7 @@ namespace CSCRuntime
       if (arg >= XMax)
         return _samples[MaxIndex];
 
-      double stepindex = (double)MaxIndex * (((arg - XMin) / (XMax - XMin)));
+      double stepindex = MaxIndex * ((arg - XMin) / (XMax - XMin));
       int lower = (int)Math.Floor(stepindex);
       double remain = stepindex - lower;
       double result = (1.0 - remain) * _samples[lower] + remain * _samples[lower + 1];
@@ -359,7 +359,7 @@ namespace CSCRuntime
           entries = CSCTypeMethods.ToDoubleArray(rows[i]);
           for (int j = 0; j < Width; j++)
           {
-            _m[i, j] = Convert.ToDouble(entries[j]);
+            _m[i, j] = entries[j];
           }
         }
       }
@@ -387,7 +387,7 @@ namespace CSCRuntime
           entries = CSCTypeMethods.ToDoubleArray(rows[i]);
           for (int j = 0; j < Width; j++)
           {
-            _m[i, j] = Convert.ToDouble(entries[j]);
+            _m[i, j] = entries[j];
           }
         }
       }
@@ -601,8 +601,7 @@ namespace CSCRuntime
       if (M.Width != M.Height)
         return null;
 
-      double it = (double)iterations;
-      CSCRealMatrix b = _1(M.Width) + (1.0 / it) * M;
+      CSCRealMatrix b = _1(M.Width) + (1.0 / iterations) * M;
 
       CSCRealMatrix r = _1(M.Width);
       for (int i = 0; i < iterations; i++)
